@@ -80,6 +80,21 @@ namespace Tests
         }
 
         [Fact]
+        public void SupportEntryComesLastWithItsTitleUnlessDisabled()
+        {
+            Control panel = OpenPanel();
+            Control support = panel.Controls.Find("lnkSupport", true)[0];
+            Assert.Equal("サポート", support.Text);
+            Assert.Same(support, support.Parent.Controls[support.Parent.Controls.Count - 1]);
+            Assert.True(support.Visible && Shown(panel, "picSupport"));
+            Machine.Set(OEM, "LtMenuSupportTitle", "OEM サポート");
+            Assert.Equal("OEM サポート", OpenPanel().Controls.Find("lnkSupport", true)[0].Text);
+            Machine.Set(OEM, "LtMenuSupportEnable", 0);
+            panel = OpenPanel();
+            Assert.False(Shown(panel, "lnkSupport") || Shown(panel, "picSupport"));
+        }
+
+        [Fact]
         public void ClickingAnEntryStartsItsProgram()
         {
             // Mono checks \NasTool\LMailSet.exe as a file of that name in the working folder, and

@@ -53,6 +53,8 @@ namespace AllaRia
             this.picOption = new System.Windows.Forms.PictureBox();
             this.linkOption = new System.Windows.Forms.LinkLabel();
             this.picUser = new System.Windows.Forms.PictureBox();
+            this.picSupport = new System.Windows.Forms.PictureBox();
+            this.lnkSupport = new System.Windows.Forms.LinkLabel();
             this.lblAppDescription = new System.Windows.Forms.Label();
             this.pictureBox9 = new System.Windows.Forms.PictureBox();
             this.flowLayoutPanel1.SuspendLayout();
@@ -72,6 +74,7 @@ namespace AllaRia
             ((System.ComponentModel.ISupportInitialize)(this.picBackupHddFormat)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.picOption)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.picUser)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.picSupport)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox9)).BeginInit();
             this.SuspendLayout();
             // 
@@ -231,6 +234,8 @@ namespace AllaRia
             this.flowLayoutPanel1.Controls.Add(this.linkOption);
             this.flowLayoutPanel1.Controls.Add(this.picUser);
             this.flowLayoutPanel1.Controls.Add(this.lnkUser);
+            this.flowLayoutPanel1.Controls.Add(this.picSupport);
+            this.flowLayoutPanel1.Controls.Add(this.lnkSupport);
             this.flowLayoutPanel1.Location = new System.Drawing.Point(26, 100);
             this.flowLayoutPanel1.Name = "flowLayoutPanel1";
             this.flowLayoutPanel1.Size = new System.Drawing.Size(228, 518);
@@ -554,6 +559,32 @@ namespace AllaRia
             this.picUser.TabStop = false;
             this.picUser.Click += new System.EventHandler(this.picUser_Click);
             // 
+            // picSupport
+            // 
+            this.picSupport.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.picSupport.Image = global::AllaRia.Properties.Resources.arrow_next;
+            this.picSupport.Location = new System.Drawing.Point(3, 483);
+            this.picSupport.Name = "picSupport";
+            this.picSupport.Size = new System.Drawing.Size(24, 24);
+            this.picSupport.SizeMode = System.Windows.Forms.PictureBoxSizeMode.AutoSize;
+            this.picSupport.TabIndex = 18;
+            this.picSupport.TabStop = false;
+            this.picSupport.Click += new System.EventHandler(this.picSupport_Click);
+            // 
+            // lnkSupport
+            // 
+            this.lnkSupport.Anchor = System.Windows.Forms.AnchorStyles.None;
+            this.lnkSupport.AutoSize = true;
+            this.flowLayoutPanel1.SetFlowBreak(this.lnkSupport, true);
+            this.lnkSupport.Font = new System.Drawing.Font("MS UI Gothic", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(128)));
+            this.lnkSupport.Location = new System.Drawing.Point(33, 489);
+            this.lnkSupport.Name = "lnkSupport";
+            this.lnkSupport.Size = new System.Drawing.Size(47, 12);
+            this.lnkSupport.TabIndex = 16;
+            this.lnkSupport.TabStop = true;
+            this.lnkSupport.Text = "サポート";
+            this.lnkSupport.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.lnkSupport_LinkClicked);
+            // 
             // lblAppDescription
             // 
             this.lblAppDescription.AutoSize = true;
@@ -606,6 +637,7 @@ namespace AllaRia
             ((System.ComponentModel.ISupportInitialize)(this.picBackupHddFormat)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.picOption)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.picUser)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.picSupport)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox9)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();
@@ -650,5 +682,7 @@ namespace AllaRia
         private System.Windows.Forms.LinkLabel linkVaultAudit;
         private System.Windows.Forms.PictureBox picAroba;
         private System.Windows.Forms.LinkLabel linkAroba;
+        private System.Windows.Forms.PictureBox picSupport;
+        private System.Windows.Forms.LinkLabel lnkSupport;
     }
 }

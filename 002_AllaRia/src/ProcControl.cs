@@ -38,6 +38,9 @@ namespace AllaRia
                 snapinName = (string)regkey2.GetValue("NasToolName", "NASツール");
                 showMode = (int)regkey2.GetValue("LtAddAppItemMenu", 2);
                 int supportEnable = (int)regkey2.GetValue("LtMenuSupportEnable", -1);
+                // LtMenuSupportEnable 0 hides the support entry.
+                this.lnkSupport.Visible = (supportEnable != 0);
+                this.picSupport.Visible = this.lnkSupport.Visible;
                 supportName = (string)regkey2.GetValue("LtMenuSupportTitle", "サポート");
                 supportURL = (string)regkey2.GetValue("LtMenuSupportUrl", "http://support.example/faq_detail.html?id=4686");
                 regkey2.Close();
@@ -54,6 +57,7 @@ namespace AllaRia
             }
             lblAppDescription.Text = string.Format("{0} Ver 5.70", snapinName);
             this.label1.Text = string.Format("{0}では、お知らせメール、電源設定など、NAS 製品を便利にご活用いただくための機能をご利用いただけます。", snapinName);
+            this.lnkSupport.Text = supportName;
 
             // Visibility is decided once, here, so tools installed or removed later are not
             // reflected until the control is created again. Each icon follows its link's
