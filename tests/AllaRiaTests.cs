@@ -29,9 +29,14 @@ namespace Tests
             return MmcHost.OpenDefaultView(MmcHost.Load(SnapInPath)).Control;
         }
 
+        private static Control Find(Control panel, string name)
+        {
+            return panel.Controls.Find(name, true)[0];
+        }
+
         private static bool Shown(Control panel, string name)
         {
-            return panel.Controls.Find(name, true)[0].Visible;
+            return Find(panel, name).Visible;
         }
 
         [Fact]
@@ -54,7 +59,7 @@ namespace Tests
             File.WriteAllText(@"\NasTool\LMailSet.exe", "");
             File.WriteAllText(@"\NasTool\NetstorBackup\NetstorBackup.exe", "");
             Control panel = OpenPanel();
-            Assert.Equal("NASツール Ver 5.70", panel.Controls.Find("lblAppDescription", true)[0].Text);
+            Assert.Equal("NASツール Ver 5.70", Find(panel, "lblAppDescription").Text);
             Assert.True(Shown(panel, "lnkMailSet") && Shown(panel, "picMailSet"));
             Assert.False(Shown(panel, "lnkPowerSet") || Shown(panel, "picPowerSet"));
             // NetStor Backup needs its service program too.
@@ -69,7 +74,7 @@ namespace Tests
             Directory.CreateDirectory(@"C:\Windows\SysWOW64\NasTool\VVAULT");
             Machine.Set(OEM, "NasToolName", "OEM NAS");
             panel = OpenPanel();
-            Assert.Equal("OEM NAS Ver 5.70", panel.Controls.Find("lblAppDescription", true)[0].Text);
+            Assert.Equal("OEM NAS Ver 5.70", Find(panel, "lblAppDescription").Text);
             Assert.Equal(new[] { true, true, true, true, false, false, false, false }, Array.ConvertAll(thirdParty, name => Shown(panel, name)));
             Machine.Set(OEM, "LtAddAppItemMenu", 1);
             panel = OpenPanel();
@@ -83,12 +88,12 @@ namespace Tests
         public void SupportEntryComesLastWithItsTitleUnlessDisabled()
         {
             Control panel = OpenPanel();
-            Control support = panel.Controls.Find("lnkSupport", true)[0];
+            Control support = Find(panel, "lnkSupport");
             Assert.Equal("サポート", support.Text);
             Assert.Same(support, support.Parent.Controls[support.Parent.Controls.Count - 1]);
             Assert.True(support.Visible && Shown(panel, "picSupport"));
             Machine.Set(OEM, "LtMenuSupportTitle", "OEM サポート");
-            Assert.Equal("OEM サポート", OpenPanel().Controls.Find("lnkSupport", true)[0].Text);
+            Assert.Equal("OEM サポート", Find(OpenPanel(), "lnkSupport").Text);
             Machine.Set(OEM, "LtMenuSupportEnable", 0);
             panel = OpenPanel();
             Assert.False(Shown(panel, "lnkSupport") || Shown(panel, "picSupport"));
@@ -108,12 +113,12 @@ namespace Tests
             {
                 System.Diagnostics.Process.Start("chmod", "+x /NasTool/LMailSet.exe").WaitForExit();
                 Control panel = OpenPanel();
-                LinkLabel link = (LinkLabel)panel.Controls.Find("lnkMailSet", true)[0];
+                LinkLabel link = (LinkLabel)Find(panel, "lnkMailSet");
                 typeof(LinkLabel).GetMethod("OnLinkClicked", BindingFlags.NonPublic | BindingFlags.Instance)
                     .Invoke(link, new object[] { new LinkLabelLinkClickedEventArgs(link.Links[0]) });
                 Assert.True(WaitForLines(started, 1));
                 typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance)
-                    .Invoke(panel.Controls.Find("picMailSet", true)[0], new object[] { EventArgs.Empty });
+                    .Invoke(Find(panel, "picMailSet"), new object[] { EventArgs.Empty });
                 Assert.True(WaitForLines(started, 2));
             }
             finally
