@@ -120,6 +120,8 @@ namespace LNMNTSVS
 			}
 
 			uint productcode = Convert.ToUInt32(regkeyLocomo.GetValue(LNMNTConst.NASTOOL_MODELINFO_REGKEY, 0));
+			regkeyLocomo.Close();
+			if (regkeyNasTool != null) { regkeyNasTool.Close(); }
 
 			return productcode;
 		}

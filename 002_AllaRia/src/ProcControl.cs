@@ -532,6 +532,7 @@ namespace AllaRia
                 regkey = regkey.OpenSubKey(@"SOFTWARE\Wow6432Node\Microsoft\Windows\CurrentVersion\Uninstall\{FCECC60B-55C9-4BB9-A0CD-473ED88A6C4D}");
                 if (regkey != null)
                 {
+                    regkey.Close();
                     System.Diagnostics.Process.Start(@"C:\Program Files\VVAULT AUDIT Notifier\AuditNotifier.exe");
                 }
                 else if (System.IO.File.Exists(@"C:\ProgramData\Microsoft\Windows\Start Menu\Programs\VVAULT AUDIT\VVAULT AUDIT Viewer.lnk"))
