@@ -45,7 +45,7 @@ namespace AllaRia
         public const String EXEPATH_VVAULTAUDIT = @"C:\Program Files\VVAULT AUDIT\VVAULTAUDITViewer.exe";
         public const String LINKPATH_VVAULTAUDIT = @"C:\ProgramData\Microsoft\Windows\Start Menu\Programs\VVAULT AUDIT\VVAULT AUDIT Viewer.lnk";
 
-        public const String FOLDERPATH_VVALUT = @"C:\Windows\SysWOW64\NasTool\VVAULT";
+        public const String FOLDERPATH_VVAULT = @"C:\Windows\SysWOW64\NasTool\VVAULT";
         /// <summary>
         /// An Internet shortcut, not an executable, so it opens only through the shell, not as a
         /// direct process start.

@@ -4,23 +4,23 @@ using Microsoft.ManagementConsole;
 namespace AllaRia
 {
     [SnapInSettings("{9300BBEE-CECF-4e7e-909B-FC25DFD30BBE}",
-       DisplayName = "NASツール",
-       Description = "5.70")]
+       DisplayName = AllaRiaConst.NASTOOL_SNAPIN_APPNAME,
+       Description = AllaRiaConst.NASTOOL_SNAPIN_VERSTR)]
     public class MySnapIn : SnapIn
     {
         public MySnapIn()
         {
-            string strSnapinName = "NASツール";
+            string strSnapinName = AllaRiaConst.NASTOOL_SNAPIN_APPNAME;
 
             //Snap-in名称取得
             RegistryKey hklm = Registry.LocalMachine;
             // OpenSubKey opens read-only and returns null when the key is absent, so the default
             // name stays.
-            hklm = hklm.OpenSubKey(@"SOFTWARE\Wow6432Node\SYTEMEX\Applications\NasTool\OEMSETTINGS");
+            hklm = hklm.OpenSubKey(AllaRiaConst.REG_OEM_PATH);
             if (hklm != null)
             {
                 // A missing NasToolName value also yields the default name.
-                strSnapinName = (string)hklm.GetValue("NasToolName", "NASツール");
+                strSnapinName = (string)hklm.GetValue(AllaRiaConst.REG_OEM_APPNAME, AllaRiaConst.NASTOOL_SNAPIN_APPNAME);
                 hklm.Close();
             }
             //For now, do some simple updates to the root node.

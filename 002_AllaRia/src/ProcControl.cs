@@ -12,9 +12,9 @@ namespace AllaRia
         private int modelinfo;
         private SelectionFormView View;
 
-        private string snapinName = "NASツール";
+        private string snapinName = AllaRiaConst.NASTOOL_SNAPIN_APPNAME;
         private int showMode = 2;
-        private string supportName = "サポート";
+        private string supportName = AllaRiaConst.NASTOOL_OEM_DEFSUPNAME;
         private string supportURL = "http://support.example/faq_detail.html?id=4686";
 
         /// <summary>
@@ -27,7 +27,7 @@ namespace AllaRia
             InitializeComponent();
 
             RegistryKey regkey2 = Registry.LocalMachine;
-            regkey2 = regkey2.OpenSubKey(@"SOFTWARE\Wow6432Node\SYTEMEX\Applications\NasTool\OEMSETTINGS");
+            regkey2 = regkey2.OpenSubKey(AllaRiaConst.REG_OEM_PATH);
 
             if (regkey2 != null)
             {
@@ -35,24 +35,24 @@ namespace AllaRia
                 // strings and the two numeric values must be DWORDs, or the cast throws and the
                 // control is not created. The defaults here equal the field initialisers, so a
                 // missing key and a missing value give the same result.
-                snapinName = (string)regkey2.GetValue("NasToolName", "NASツール");
-                showMode = (int)regkey2.GetValue("LtAddAppItemMenu", 2);
-                int supportEnable = (int)regkey2.GetValue("LtMenuSupportEnable", -1);
+                snapinName = (string)regkey2.GetValue(AllaRiaConst.REG_OEM_APPNAME, AllaRiaConst.NASTOOL_SNAPIN_APPNAME);
+                showMode = (int)regkey2.GetValue(AllaRiaConst.REG_OEM_SHOWMENU, 2);
+                int supportEnable = (int)regkey2.GetValue(AllaRiaConst.REG_OEM_SHOWSUPPORT, -1);
                 // LtMenuSupportEnable 0 hides the support entry.
                 this.lnkSupport.Visible = (supportEnable != 0);
                 this.picSupport.Visible = this.lnkSupport.Visible;
-                supportName = (string)regkey2.GetValue("LtMenuSupportTitle", "サポート");
-                supportURL = (string)regkey2.GetValue("LtMenuSupportUrl", "http://support.example/faq_detail.html?id=4686");
+                supportName = (string)regkey2.GetValue(AllaRiaConst.REG_OEM_SUPPORTNAME, AllaRiaConst.NASTOOL_OEM_DEFSUPNAME);
+                supportURL = (string)regkey2.GetValue(AllaRiaConst.REG_OEM_SUPPORTURL, "http://support.example/faq_detail.html?id=4686");
                 regkey2.Close();
             }
             RegistryKey regkey = Registry.LocalMachine;
-            regkey = regkey.OpenSubKey(@"SOFTWARE\Wow6432Node\SYTEMEX\NasTool");
+            regkey = regkey.OpenSubKey(AllaRiaConst.REG_MODELINFO_PATH);
             if (regkey != null)
             {
                 // No default is given here, so a missing ModelInfo value returns null and the
                 // unboxing cast throws, which fails the constructor. If the key exists, it must
                 // hold ModelInfo as a DWORD.
-                modelinfo = (int)regkey.GetValue("ModelInfo");
+                modelinfo = (int)regkey.GetValue(AllaRiaConst.REG_MODELINFO);
                 regkey.Close();
             }
             lblAppDescription.Text = string.Format("{0} Ver 5.70", snapinName);
@@ -106,9 +106,9 @@ namespace AllaRia
                 // ServersMan@CAS is detected only by its executable. The other three also count as
                 // present when a folder of that name exists under the fixed
                 // C:\Windows\SysWOW64\NasTool path, which does not go through NasToolBasePath.
-                supportCASVisible = System.IO.File.Exists(@"C:\Program Files (x86)\ServersMan\CAS\serversman.exe");
-                if (System.IO.File.Exists(@"C:\ProgramData\Microsoft\Windows\Start Menu\Programs\VVAULT\Administration.url")
-                     || System.IO.Directory.Exists(@"C:\Windows\SysWOW64\NasTool\VVAULT"))
+                supportCASVisible = System.IO.File.Exists(AllaRiaConst.EXEPATH_SERVERSMAN);
+                if (System.IO.File.Exists(AllaRiaConst.EXEPATH_VVAULT)
+                     || System.IO.Directory.Exists(AllaRiaConst.FOLDERPATH_VVAULT))
                 {
                     supportVaultVisible = true;
                 }
@@ -116,8 +116,8 @@ namespace AllaRia
                 {
                     supportVaultVisible = false;
                 }
-                if (System.IO.File.Exists(@"C:\Program Files (x86)\TriWorks\ArobaView2\rs\service\ARBRSCC.exe")
-                        || System.IO.Directory.Exists(@"C:\Windows\SysWOW64\NasTool\ArobaView"))
+                if (System.IO.File.Exists(AllaRiaConst.EXEPATH_AROBAVIEW)
+                        || System.IO.Directory.Exists(AllaRiaConst.FOLDERPATH_AROBAVIEW))
                 {
                     supportArobaVisible = true;
                 }
@@ -126,8 +126,8 @@ namespace AllaRia
                     supportArobaVisible = false;
                 }
 
-                if (System.IO.File.Exists(@"C:\Program Files\VVAULT AUDIT\VVAULTAUDITViewer.exe")
-                        || System.IO.Directory.Exists(@"C:\Windows\SysWOW64\NasTool\VVAULT_AUDIT"))
+                if (System.IO.File.Exists(AllaRiaConst.EXEPATH_VVAULTAUDIT)
+                        || System.IO.Directory.Exists(AllaRiaConst.FOLDERPATH_VVAULTAUDIT))
                 {
                     supportVaultAuditVisible = true;
                 }
@@ -165,7 +165,7 @@ namespace AllaRia
             {
                 // A pointer size of 8 means this process runs as 64-bit; a 32-bit process sees 4
                 // even on 64-bit Windows.
-                return ((int)System.IntPtr.Size == 8);
+                return (System.IntPtr.Size == 8);
             }
         }
 
@@ -341,9 +341,9 @@ namespace AllaRia
                 // The install is checked again at click time because the link can be visible
                 // without the program, either when showMode is neither 1 nor 2 or after a removal.
                 // The user then gets a message instead of nothing.
-                if (System.IO.File.Exists(@"C:\Program Files (x86)\ServersMan\CAS\serversman.exe"))
+                if (System.IO.File.Exists(AllaRiaConst.EXEPATH_SERVERSMAN))
                 {
-                    System.Diagnostics.Process.Start(@"C:\Program Files (x86)\ServersMan\CAS\serversman.exe");
+                    System.Diagnostics.Process.Start(AllaRiaConst.EXEPATH_SERVERSMAN);
                 }
                 else
                 {
@@ -364,9 +364,9 @@ namespace AllaRia
                 string Readtext;
                 // The .url file is read in the system ANSI code page. If several lines start with
                 // "URL=", the last one wins.
-                if (System.IO.File.Exists(@"C:\ProgramData\Microsoft\Windows\Start Menu\Programs\VVAULT\Administration.url"))
+                if (System.IO.File.Exists(AllaRiaConst.EXEPATH_VVAULT))
                 {
-                    System.IO.StreamReader sr = new System.IO.StreamReader(@"C:\ProgramData\Microsoft\Windows\Start Menu\Programs\VVAULT\Administration.url", System.Text.Encoding.Default);
+                    System.IO.StreamReader sr = new System.IO.StreamReader(AllaRiaConst.EXEPATH_VVAULT, System.Text.Encoding.Default);
                     while (sr.EndOfStream == false)
                     {
                         Readtext = sr.ReadLine();
@@ -529,15 +529,15 @@ namespace AllaRia
                 // entry with this GUID selects the Notifier program, and otherwise the Viewer
                 // shortcut is used. The constructor looked at the Viewer executable or a SysWOW64
                 // folder instead.
-                regkey = regkey.OpenSubKey(@"SOFTWARE\Wow6432Node\Microsoft\Windows\CurrentVersion\Uninstall\{FCECC60B-55C9-4BB9-A0CD-473ED88A6C4D}");
+                regkey = regkey.OpenSubKey(AllaRiaConst.REG_VVAULTNOTIFIER_PATH);
                 if (regkey != null)
                 {
                     regkey.Close();
-                    System.Diagnostics.Process.Start(@"C:\Program Files\VVAULT AUDIT Notifier\AuditNotifier.exe");
+                    System.Diagnostics.Process.Start(AllaRiaConst.EXEPATH_VVAULTNOTIFIER);
                 }
-                else if (System.IO.File.Exists(@"C:\ProgramData\Microsoft\Windows\Start Menu\Programs\VVAULT AUDIT\VVAULT AUDIT Viewer.lnk"))
+                else if (System.IO.File.Exists(AllaRiaConst.LINKPATH_VVAULTAUDIT))
                 {
-                    System.Diagnostics.Process.Start(@"C:\ProgramData\Microsoft\Windows\Start Menu\Programs\VVAULT AUDIT\VVAULT AUDIT Viewer.lnk");                  
+                    System.Diagnostics.Process.Start(AllaRiaConst.LINKPATH_VVAULTAUDIT);                  
                 }
                 else
                 {
@@ -553,9 +553,9 @@ namespace AllaRia
         {
             try
             {
-                if (System.IO.File.Exists(@"C:\Program Files (x86)\TriWorks\ArobaView2\rs\service\ARBRSCC.exe"))
+                if (System.IO.File.Exists(AllaRiaConst.EXEPATH_AROBAVIEW))
                 {
-                    System.Diagnostics.Process.Start(@"C:\Program Files (x86)\TriWorks\ArobaView2\rs\service\ARBRSCC.exe");
+                    System.Diagnostics.Process.Start(AllaRiaConst.EXEPATH_AROBAVIEW);
                 }
                 else
                 {
