@@ -138,8 +138,8 @@ namespace LNMNTSVS
 			// Only the low 24 bits of each address are compared. For example 00:11:22:AA:BB:01 and
 			// 00:11:22:AA:BB:02 compare as 0xAABB01 < 0xAABB02, so the first one becomes LAN port
 			// 1. A non-hex address makes Convert throw.
-			low3bytes1 = (Convert.ToUInt64(mac01, 16) & (ulong)0xFFFFFF);
-			low3bytes2 = (Convert.ToUInt64(mac02, 16) & (ulong)0xFFFFFF);
+			low3bytes1 = (Convert.ToUInt64(mac01, 16) & 0xFFFFFF);
+			low3bytes2 = (Convert.ToUInt64(mac02, 16) & 0xFFFFFF);
 
 			// When one low part is 0xFFFFFF and the other is 0, the order is reversed, so 0 ranks
 			// before 0xFFFFFF. This treats the pair as a wrap from ...FF:FF:FF to ...00:00:00.
@@ -168,7 +168,6 @@ namespace LNMNTSVS
 		private ushort GetNetStatus(int lanType)
 		{
 			//ネットワーク情報取得
-			string CLASSNAME = "SELECT * FROM Win32_NetworkAdapter WHERE MACAddress IS NOT Null";
 			MacAddSet lanA;
 			lanA.name = "";
 			lanA.macaddress = "";
@@ -177,7 +176,7 @@ namespace LNMNTSVS
 			lanB.name = "";
 			lanB.macaddress = "";
 			lanB.linkstatus = 0;
-			ManagementObjectSearcher searcher = new ManagementObjectSearcher(CLASSNAME);
+			ManagementObjectSearcher searcher = new ManagementObjectSearcher(LNMNTConst.QUERY_MACADDRESS);
 			ManagementObjectCollection collection = searcher.Get();
 			List<MacAddSet> ls_MacAdd = new List<MacAddSet>();
 			// NICチーミングアダプタ
@@ -186,19 +185,19 @@ namespace LNMNTSVS
 			foreach (ManagementObject obj in collection)
 			{
 				// G4以降の機種判定
-				if(CheckBuiltInAdapter(obj["Name"].ToString())==true)
+				if(CheckBuiltInAdapter(obj[LNMNTConst.QUERY_MAC_VAL_NAME].ToString())==true)
 				{
 					MacAddSet temp;
-					temp.name = obj["Name"].ToString();
-					temp.macaddress = obj["MACAddress"].ToString();
+					temp.name = obj[LNMNTConst.QUERY_MAC_VAL_NAME].ToString();
+					temp.macaddress = obj[LNMNTConst.QUERY_MAC_VAL_MACADDRESS].ToString();
 					// NetConnectionStatus is unboxed directly as ushort. A null or differently
 					// typed value throws here.
-					temp.linkstatus = (ushort)obj["NetConnectionStatus"];
+					temp.linkstatus = (ushort)obj[LNMNTConst.QUERY_MAC_VAL_NETSTATUS];
 					ls_MacAdd.Add(temp);
 				}
 
 				// NICチーミングアダプタの存在チェック
-				if(obj["Name"].ToString() == _NICTeaming_NetworkAdapter)
+				if(obj[LNMNTConst.QUERY_MAC_VAL_NAME].ToString() == _NICTeaming_NetworkAdapter)
 				{
 					teamingCheck = true;
 				}
@@ -432,15 +431,12 @@ namespace LNMNTSVS
 		public void Run()
 		{
 			//ネットワークの変更時処理設定
-			string scope = LNMNTConst.QUERY_SCOPE;
-			String query_con = LNMNTConst.QUERY_CONNECT;
-			String query_dis = LNMNTConst.QUERY_DISCONNECT;
 			ManagementEventWatcher connectWatcher    = null;
 			ManagementEventWatcher disconnectWatcher = null;
 			// The watchers poll once per second and deliver events one at a time.
 			EventWatcherOptions options = new EventWatcherOptions(null, new TimeSpan(0, 0, 1), 1);
-			connectWatcher    = new ManagementEventWatcher(scope, query_con, options);
-			disconnectWatcher = new ManagementEventWatcher(scope, query_dis, options);
+			connectWatcher    = new ManagementEventWatcher(LNMNTConst.QUERY_SCOPE, LNMNTConst.QUERY_CONNECT, options);
+			disconnectWatcher = new ManagementEventWatcher(LNMNTConst.QUERY_SCOPE, LNMNTConst.QUERY_DISCONNECT, options);
 			connectWatcher.EventArrived    += new EventArrivedEventHandler(ConHandleEvent);
 			disconnectWatcher.EventArrived += new EventArrivedEventHandler(DisHandleEvent);
 
@@ -457,8 +453,7 @@ namespace LNMNTSVS
 			}
 
 			//ネットワーク情報取得
-			string CLASSNAME = LNMNTConst.QUERY_MACADDRESS;
-			ManagementObjectSearcher searcher = new ManagementObjectSearcher(CLASSNAME);
+			ManagementObjectSearcher searcher = new ManagementObjectSearcher(LNMNTConst.QUERY_MACADDRESS);
 			ManagementObjectCollection collection = searcher.Get();
 			List<MacAddSet> ls_MacAdd = new List<MacAddSet>();
 			// NICチーミングアダプタ
@@ -468,17 +463,17 @@ namespace LNMNTSVS
 			foreach (ManagementObject obj in collection)
 			{
 				// G4以降の機種判定
-				if(CheckBuiltInAdapter(obj["Name"].ToString())==true)
+				if(CheckBuiltInAdapter(obj[LNMNTConst.QUERY_MAC_VAL_NAME].ToString())==true)
 				{
 					MacAddSet temp;
-					temp.name = obj["Name"].ToString();
-					temp.macaddress = obj["MACAddress"].ToString();
-					temp.linkstatus = (ushort)obj["NetConnectionStatus"];
+					temp.name = obj[LNMNTConst.QUERY_MAC_VAL_NAME].ToString();
+					temp.macaddress = obj[LNMNTConst.QUERY_MAC_VAL_MACADDRESS].ToString();
+					temp.linkstatus = (ushort)obj[LNMNTConst.QUERY_MAC_VAL_NETSTATUS];
 					ls_MacAdd.Add(temp);
 				}
 
 				// NICチーミングアダプタの存在チェック
-				if(obj["Name"].ToString() == _NICTeaming_NetworkAdapter)
+				if(obj[LNMNTConst.QUERY_MAC_VAL_NAME].ToString() == _NICTeaming_NetworkAdapter)
 				{
 					teamingCheck = true;
 				}
